@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.Stretch.Records.Dtos;
+
+public class CreateStretchDetailDto
+{
+    public double[] Data1 { get; set; }
+    public double[] Data2 { get; set; }
+}
